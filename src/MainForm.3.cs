@@ -816,6 +816,47 @@ namespace ElmeRel
             }
         }
 
+        /// <summary>
+        /// Writes the force/RPM results and their chart to path\name-number.xlsx
+        /// </summary>
+        private bool CreateExcelFile(string path, string name, int number)
+        {
+            try
+            {
+                using (ExcelPackage package = new ExcelPackage(new FileInfo(Path.Combine(path, name + "-" + number + ".xlsx"))))
+                {
+                    ExcelWorksheet sheet = package.Workbook.Worksheets.Add("Force-RPM");
+                    string forceTitle = "Force (" + unitLabel.Text + ")";
+                    sheet.Cells[1, 1].Value = "RPM";
+                    sheet.Cells[1, 2].Value = forceTitle;
+                    sheet.Cells[1, 1, 1, 2].Style.Font.Bold = true;
+
+                    int row = 2;
+                    foreach (DataPoint point in forceRpmChartControl.Series[0].Points)
+                    {
+                        sheet.Cells[row, 1].Value = point.XValue;
+                        sheet.Cells[row, 2].Value = Math.Round(point.YValues[0], unitPrecision);
+                        row++;
+                    }
+
+                    ExcelScatterChart chart = (ExcelScatterChart)sheet.Drawings.AddChart("ForceRpmChart", eChartType.XYScatterLinesNoMarkers);
+                    chart.Title.Text = forceTitle + " / RPM";
+                    chart.Series.Add(sheet.Cells[2, 2, row - 1, 2], sheet.Cells[2, 1, row - 1, 1]).Header = forceTitle;
+                    chart.XAxis.Title.Text = "RPM";
+                    chart.YAxis.Title.Text = forceTitle;
+                    chart.SetPosition(0, 0, 3, 0);
+                    chart.SetSize(640, 400);
+                    package.Save();
+                }
+
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         #endregion OutputExcelFile
 
         private void WriteLogFileCheckBox_CheckedChanged(object sender, EventArgs e)

@@ -5,15 +5,99 @@ namespace ElmeRel
     using MathNet.Numerics.LinearAlgebra.Factorization;
     using System;
     using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Diagnostics;
     using System.Globalization;
     using System.IO;
     using System.Linq;
+    using System.Resources;
     using System.Text;
+    using System.Threading;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
 
     public partial class MainForm : Form
     {
+        private SettingsManager settings;
+        private ResourceManager rm;
+        private List<string> sensorOutputStrings = new List<string>();
+        private string serialDataIn = string.Empty;
+        private double realtimeGripForce;
+        private int realtimeRPM;
+        private int counter;
+        private bool allowCallouts;
+        private string prevLogLine;
+        private string logFileName;
+        private int unitPrecision = 2;
+        private NumberFormatInfo numberFormatInfo = NumberFormatInfo.CurrentInfo;
+        private bool enableTabChange = true;
+        private bool canConnect;
+        private bool canConnectDisconnect;
+        private Units PrevSystemUnits;
+        private LinkStatus LinkAction;
+        private ManualTestStatus ManualTestAction;
+        private int connectionCounter;
+        private int sensorAliveCounter;
+        private int changeUnitCounter;
+        private int sensorResetCounter;
+        private bool unitChangeSuccesfull;
+        private bool sensorResetSuccesfull;
+        private bool stopManualTestThread;
+        private bool closeForm;
+        private Thread manualTestThread;
+        private BackgroundWorker sensorConnectionWorker;
+        private SensorDiscovery sensorDiscoveryForm;
+        private Stopwatch autoStartStopWatch = new Stopwatch();
+        private Stopwatch autoStopStopWatch = new Stopwatch();
+        private Stopwatch samplingIntervalStopWatch = new Stopwatch();
+        private Stopwatch sensorLinkStopWatch = new Stopwatch();
+
+        public MainForm()
+        {
+            // First-start values; LoadSettings keeps each one that the file does not hold.
+            this.settings = new SettingsManager("Settings.xml")
+            {
+                FirstRun = true,
+                SensorUnits = Units.N,
+                ComPortName = string.Empty,
+                MainFormXloc = 20,
+                MainFormYloc = 20,
+                MainFormWidth = 1200,
+                MainFormHeight = 820,
+                GearNum = 1,
+                ExcelFileName = "ForceTest",
+                ExcelFilePath = Directory.GetCurrentDirectory(),
+                LogFileName = "ElmeRelLog",
+                LogFilePath = Directory.GetCurrentDirectory(),
+                SamplingInterval = 0.5,
+                AutomaticTestMaxRPM = 1000,
+                AutomaticTestStepsRPM = 100,
+                DefaultTestProgramPath = string.Empty,
+                ForceTestProgramName = "FORCETEST.MIN",
+                DwellAddress = "X",
+                DwellAmount = 3,
+                DefaultUserProgramPath = string.Empty,
+                DefaultUserProgramFileName = string.Empty
+            };
+            this.settings.LoadSettings();
+            this.rm = new ResourceManager("ElmeRel.strings", typeof(MainForm).Assembly);
+
+            this.InitializeComponent();
+
+            this.PrevSystemUnits = this.settings.SensorUnits;
+            this.unitLabel.Text = this.settings.SensorUnits.ToString();
+            this.logFileName = Path.ChangeExtension(Path.Combine(this.settings.LogFilePath, this.settings.LogFileName), "txt");
+            this.serialPort.NewLine = "\r";
+            this.LinkAction = LinkStatus.notConnected;
+            this.ManualTestAction = ManualTestStatus.done;
+            this.canConnectDisconnect = true;
+            this.LoadCOMports();
+            this.SelectCOMport();
+            this.EmptyChartControl(this.forceRpmChartControl);
+            this.EmptyChartControl(this.forceTimeChartControl);
+            this.EmptyChartControl(this.rpmTimeChartControl);
+        }
+
         // Builds the force vs RPM chart from the force/time and RPM/time charts
         private void CombineChartsbyXaxis(Chart forceTimeChart, Chart rpmTimeChart)
         {
