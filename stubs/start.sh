@@ -5,16 +5,16 @@
 # stubs/bin/ptyshim.so preloaded. Env: SENSOR=0 = pty only, no sensor process; PROGRAM=<exe> to run
 # another program; extra args go to the program. Needs a display (e.g. run under xvfb-run).
 set -u
-cd "$(dirname "$0")/.."
+root=$(cd "$(dirname "$0")/.." && pwd)   # the program runs in the caller's folder (its settings and dumps go there)
 PORT=/dev/ttyUSB0
 FAR=$(mktemp -u /tmp/sensorpty.XXXXXX)
-PROGRAM=${PROGRAM:-src/bin/Debug/net48/ElmeRel.exe}
+PROGRAM=${PROGRAM:-$root/src/bin/Debug/net48/ElmeRel.exe}
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null; wait 2>/dev/null' EXIT
 socat pty,raw,echo=0,link=$PORT pty,raw,echo=0,link=$FAR & pids+=($!)
 for i in $(seq 50); do [ -e $PORT ] && [ -e $FAR ] && break; sleep 0.1; done
 [ -e $PORT ] && [ -e $FAR ] || { echo "start.sh: socat made no pty pair" >&2; exit 1; }
 if [ "${SENSOR:-1}" != 0 ]; then
-  mono stubs/Sensor/bin/Debug/net48/Sensor.exe $FAR stubs/Sensor/profile.csv stubs/Sensor/memory.txt & pids+=($!)
+  mono $root/stubs/Sensor/bin/Debug/net48/Sensor.exe $FAR $root/stubs/Sensor/profile.csv $root/stubs/Sensor/memory.txt & pids+=($!)
 fi
-LD_PRELOAD=$PWD/stubs/bin/ptyshim.so mono stubs/SerialEvents/bin/Debug/net48/SerialEvents.exe "$PROGRAM" "$@"
+LD_PRELOAD=$root/stubs/bin/ptyshim.so mono $root/stubs/SerialEvents/bin/Debug/net48/SerialEvents.exe "$PROGRAM" "$@"

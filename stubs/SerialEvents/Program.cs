@@ -1,11 +1,13 @@
 // SerialEvents: stands in for the Windows serial driver's receive event (see STANDINS.md).
-// Mono never raises SerialPort.DataReceived on Linux; bytes just wait in BytesToRead. This launcher starts
-// one background thread and then runs the target program's Main in this same process:
+// Mono never raises SerialPort.DataReceived on Linux; bytes just wait in BytesToRead. This launcher runs
+// the target program's Main in this same process, in an AppDomain of its own (the program's folder and
+// .config), with one background thread beside it:
 //   mono SerialEvents.exe path/to/Program.exe [args]
 // Every few milliseconds the thread looks at each open form (Application.OpenForms, modal dialogs included)
 // for instance fields of type SerialPort; for each open port with BytesToRead > 0 it raises DataReceived
-// (SerialData.Chars) through SerialPort's own internal OnDataReceived, on a pool thread, as the Windows
-// driver's event thread does, and not again for that port until the previous raise has returned.
+// (SerialData.Chars) through SerialPort's own internal OnDataReceived, on a thread of its own as the Windows
+// driver's event thread does (the program's background workers hold pool threads for good), and not again
+// for that port until the previous raise has returned.
 // Tests can reference this assembly and call SerialEventPump.Start() in their own process.
 using System;
 using System.Collections.Generic;
@@ -107,7 +109,7 @@ namespace SerialEvents
                 catch (Exception) { return; } // closed under us
                 Busy.Add(port);
             }
-            ThreadPool.QueueUserWorkItem(_ =>
+            new Thread(() =>
             {
                 try
                 {
@@ -121,7 +123,7 @@ namespace SerialEvents
                 {
                     lock (Gate) Busy.Remove(port);
                 }
-            });
+            }) { IsBackground = true, Name = "SerialEvents DataReceived" }.Start();
         }
     }
 
@@ -135,8 +137,22 @@ namespace SerialEvents
                 Console.Error.WriteLine("usage: mono SerialEvents.exe <program.exe> [args...]");
                 return 2;
             }
+            // The program runs in a domain of its own, so that its folder and its .config (binding
+            // redirects) are used as when it is started directly; the pump runs in that domain too.
+            string exe = Path.GetFullPath(args[0]);
+            AppDomain domain = AppDomain.CreateDomain(Path.GetFileName(exe), null,
+                new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(exe), ConfigurationFile = exe + ".config" });
+            var runner = (Runner)domain.CreateInstanceFromAndUnwrap(typeof(Runner).Assembly.Location, typeof(Runner).FullName);
+            return runner.Run(exe, args.Skip(1).ToArray());
+        }
+    }
+
+    public class Runner : MarshalByRefObject
+    {
+        public int Run(string exe, string[] args)
+        {
             SerialEventPump.Start();
-            return AppDomain.CurrentDomain.ExecuteAssembly(Path.GetFullPath(args[0]), args.Skip(1).ToArray());
+            return AppDomain.CurrentDomain.ExecuteAssembly(exe, args);
         }
     }
 }

@@ -10,15 +10,16 @@ using Xunit;
 namespace ElmeRel.Tests
 {
     /// <summary>
-    /// Runs MainForm as Program.Main does (Application.Run on an STA thread), in a fresh working
-    /// folder that holds the settings file and the files the program writes.
+    /// Runs MainForm in a fresh working folder that holds the settings file and the files the program
+    /// writes. All windows live on one STA thread with its message loop, as in the program (Mono's
+    /// modal dialogs misbehave on a second UI thread in one process).
     /// </summary>
     internal sealed class App : IDisposable
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        static readonly Control UiThread = StartUiThread();
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "elmerel-" + Guid.NewGuid().ToString("N"));
         public MainForm Form;
-        readonly Thread thread;
 
         /// <param name="settings">Settings file elements, e.g. "FirstRun", "False".</param>
         public App(params string[] settings)
@@ -34,18 +35,35 @@ namespace ElmeRel.Tests
             }
 
             var shown = new ManualResetEventSlim();
-            thread = new Thread(() =>
+            UiThread.Invoke(new Action(() =>
             {
                 Form = new MainForm();
                 Form.Shown += (s, e) => shown.Set();
-                Application.Run(Form);
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
+                Form.Show();
+            }));
             Assert.True(shown.Wait(30000), "main window did not open");
         }
 
-        public T Get<T>(string field) => (T)typeof(MainForm).GetField(field, All).GetValue(Form);
+        static Control StartUiThread()
+        {
+            Control marshal = null;
+            var ready = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                marshal = new Control();
+                marshal.CreateControl();
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.Wait();
+            return marshal;
+        }
+
+        public T Get<T>(string field) => FieldOf<T>(Form, field);
+
+        public static T FieldOf<T>(object owner, string field) => (T)owner.GetType().GetField(field, All).GetValue(owner);
 
         public void Set(string field, object value) => typeof(MainForm).GetField(field, All).SetValue(Form, value);
 
@@ -67,6 +85,12 @@ namespace ElmeRel.Tests
             if (c is Button b) b.PerformClick();
             else typeof(Control).GetMethod("OnClick", All).Invoke(c, new object[] { EventArgs.Empty });
         });
+
+        /// <summary>Clicks without waiting, for a click that opens a modal dialog.</summary>
+        public void ClickLater(string control) => Form.BeginInvoke(new Action(() => Click(control)));
+
+        /// <summary>Clicks a button of another open window, such as a dialog.</summary>
+        public void Click(Form window, string button) => Ui(() => FieldOf<Button>(window, button).PerformClick());
 
         public void Check(string control, bool value) => Ui(() =>
         {
@@ -93,8 +117,16 @@ namespace ElmeRel.Tests
 
         public void Dispose()
         {
-            try { Ui(() => Form.Close()); } catch (Exception) { }
-            thread.Join(15000);
+            try
+            {
+                Ui(() => Get<Form>("sensorDiscoveryForm")?.Close());
+                Ui(() => Form.Close());
+            }
+            catch (Exception)
+            {
+            }
+
+            WaitFor(() => Form.IsDisposed);
             Directory.SetCurrentDirectory(Path.GetTempPath());
         }
     }
