@@ -443,7 +443,7 @@ namespace ElmeRel
             // 
             this.messageListBox.FormattingEnabled = true;
             this.messageListBox.HorizontalScrollbar = true;
-            this.messageListBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top) | (System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left)));
+            this.messageListBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
             this.messageListBox.Location = new System.Drawing.Point(8, 296);
             this.messageListBox.Size = new System.Drawing.Size(254, 316);
             this.messageListBox.Name = "messageListBox";
@@ -459,7 +459,7 @@ namespace ElmeRel
             this.chartPanel.Controls.Add(this.zoomOutButton);
             this.chartPanel.Controls.Add(this.zoomInButton);
             this.chartPanel.Controls.Add(this.forceRpmChartControl);
-            this.chartPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top) | (System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left) | (System.Windows.Forms.AnchorStyles.Right)));
+            this.chartPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.chartPanel.Location = new System.Drawing.Point(270, 6);
             this.chartPanel.Size = new System.Drawing.Size(698, 470);
             this.chartPanel.Name = "chartPanel";
@@ -473,7 +473,7 @@ namespace ElmeRel
             chartArea1.AxisY.Title = "Force (N)";
             chartArea1.Name = "ChartArea1";
             this.forceRpmChartControl.ChartAreas.Add(chartArea1);
-            this.forceRpmChartControl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top) | (System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left) | (System.Windows.Forms.AnchorStyles.Right)));
+            this.forceRpmChartControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.forceRpmChartControl.Location = new System.Drawing.Point(0, 0);
             this.forceRpmChartControl.Size = new System.Drawing.Size(698, 430);
             this.forceRpmChartControl.Name = "forceRpmChartControl";
@@ -485,7 +485,7 @@ namespace ElmeRel
             // 
             // zoomInButton
             // 
-            this.zoomInButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left)));
+            this.zoomInButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.zoomInButton.Location = new System.Drawing.Point(4, 436);
             this.zoomInButton.Size = new System.Drawing.Size(93, 30);
             this.zoomInButton.Tag = "zoomIn";
@@ -497,7 +497,7 @@ namespace ElmeRel
             // 
             // zoomOutButton
             // 
-            this.zoomOutButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left)));
+            this.zoomOutButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.zoomOutButton.Location = new System.Drawing.Point(103, 436);
             this.zoomOutButton.Size = new System.Drawing.Size(93, 30);
             this.zoomOutButton.Tag = "zoomOut";
@@ -509,7 +509,7 @@ namespace ElmeRel
             // 
             // zoomAllButton
             // 
-            this.zoomAllButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left)));
+            this.zoomAllButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.zoomAllButton.Location = new System.Drawing.Point(202, 436);
             this.zoomAllButton.Size = new System.Drawing.Size(93, 30);
             this.zoomAllButton.Tag = "zoomAll";
@@ -521,7 +521,7 @@ namespace ElmeRel
             // 
             // panLeftButton
             // 
-            this.panLeftButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left)));
+            this.panLeftButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.panLeftButton.Location = new System.Drawing.Point(301, 436);
             this.panLeftButton.Size = new System.Drawing.Size(93, 30);
             this.panLeftButton.Tag = "panLeft";
@@ -533,7 +533,7 @@ namespace ElmeRel
             // 
             // panRightButton
             // 
-            this.panRightButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left)));
+            this.panRightButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.panRightButton.Location = new System.Drawing.Point(400, 436);
             this.panRightButton.Size = new System.Drawing.Size(93, 30);
             this.panRightButton.Tag = "panRight";
@@ -545,7 +545,7 @@ namespace ElmeRel
             // 
             // panUpButton
             // 
-            this.panUpButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left)));
+            this.panUpButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.panUpButton.Location = new System.Drawing.Point(499, 436);
             this.panUpButton.Size = new System.Drawing.Size(93, 30);
             this.panUpButton.Tag = "panUp";
@@ -557,7 +557,7 @@ namespace ElmeRel
             // 
             // panDownButton
             // 
-            this.panDownButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left)));
+            this.panDownButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.panDownButton.Location = new System.Drawing.Point(598, 436);
             this.panDownButton.Size = new System.Drawing.Size(93, 30);
             this.panDownButton.Tag = "panDown";
@@ -571,7 +571,7 @@ namespace ElmeRel
             // 
             this.dualChartPanel.Controls.Add(this.rpmTimeChartControl);
             this.dualChartPanel.Controls.Add(this.forceTimeChartControl);
-            this.dualChartPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top) | (System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left) | (System.Windows.Forms.AnchorStyles.Right)));
+            this.dualChartPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dualChartPanel.Location = new System.Drawing.Point(270, 6);
             this.dualChartPanel.Size = new System.Drawing.Size(698, 470);
             this.dualChartPanel.Visible = false;
@@ -585,7 +585,7 @@ namespace ElmeRel
             chartArea2.AxisY.Title = "Force (N)";
             chartArea2.Name = "ChartArea1";
             this.forceTimeChartControl.ChartAreas.Add(chartArea2);
-            this.forceTimeChartControl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top) | (System.Windows.Forms.AnchorStyles.Left) | (System.Windows.Forms.AnchorStyles.Right)));
+            this.forceTimeChartControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.forceTimeChartControl.Location = new System.Drawing.Point(0, 0);
             this.forceTimeChartControl.Size = new System.Drawing.Size(698, 233);
             this.forceTimeChartControl.Name = "forceTimeChartControl";
@@ -600,7 +600,7 @@ namespace ElmeRel
             chartArea3.AxisY.Title = "RPM";
             chartArea3.Name = "ChartArea1";
             this.rpmTimeChartControl.ChartAreas.Add(chartArea3);
-            this.rpmTimeChartControl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top) | (System.Windows.Forms.AnchorStyles.Left) | (System.Windows.Forms.AnchorStyles.Right)));
+            this.rpmTimeChartControl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.rpmTimeChartControl.Location = new System.Drawing.Point(0, 237);
             this.rpmTimeChartControl.Size = new System.Drawing.Size(698, 233);
             this.rpmTimeChartControl.Name = "rpmTimeChartControl";
@@ -616,7 +616,7 @@ namespace ElmeRel
             this.manualTestPanel.Controls.Add(this.autoStopSamplingCheckBox);
             this.manualTestPanel.Controls.Add(this.autoStartSamplingCheckBox);
             this.manualTestPanel.Controls.Add(this.label4);
-            this.manualTestPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top) | (System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left) | (System.Windows.Forms.AnchorStyles.Right)));
+            this.manualTestPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.manualTestPanel.Location = new System.Drawing.Point(270, 6);
             this.manualTestPanel.Size = new System.Drawing.Size(698, 470);
             this.manualTestPanel.Visible = false;
@@ -683,7 +683,7 @@ namespace ElmeRel
             this.SlideoutPanel.Controls.Add(this.setMaxRpmPanel);
             this.SlideoutPanel.Controls.Add(this.manualTestControlsPanel);
             this.SlideoutPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.SlideoutPanel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom) | (System.Windows.Forms.AnchorStyles.Left) | (System.Windows.Forms.AnchorStyles.Right)));
+            this.SlideoutPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.SlideoutPanel.Location = new System.Drawing.Point(270, 482);
             this.SlideoutPanel.Size = new System.Drawing.Size(698, 130);
             this.SlideoutPanel.Visible = false;
