@@ -18,12 +18,22 @@ namespace ElmeRel.Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         static readonly Control UiThread = StartUiThread();
-        public readonly string Dir = Path.Combine(Path.GetTempPath(), "elmerel-" + Guid.NewGuid().ToString("N"));
+        public readonly string Dir;
         public MainForm Form;
 
         /// <param name="settings">Settings file elements, e.g. "FirstRun", "False".</param>
-        public App(params string[] settings)
+        public App(params string[] settings) : this(Path.Combine(Path.GetTempPath(), "elmerel-" + Guid.NewGuid().ToString("N")), settings)
         {
+        }
+
+        /// <summary>Starts the program again in the folder of an earlier run.</summary>
+        public App(App earlier) : this(earlier.Dir)
+        {
+        }
+
+        App(string dir, params string[] settings)
+        {
+            Dir = dir;
             Directory.CreateDirectory(Dir);
             Directory.SetCurrentDirectory(Dir);
             if (settings.Length > 0)
@@ -63,7 +73,14 @@ namespace ElmeRel.Tests
 
         public T Get<T>(string field) => FieldOf<T>(Form, field);
 
-        public static T FieldOf<T>(object owner, string field) => (T)owner.GetType().GetField(field, All).GetValue(owner);
+        public static T FieldOf<T>(object owner, string field)
+        {
+            for (var type = owner.GetType(); ; type = type.BaseType)
+            {
+                var info = type.GetField(field, All);
+                if (info != null) return (T)info.GetValue(owner);
+            }
+        }
 
         public void Set(string field, object value) => typeof(MainForm).GetField(field, All).SetValue(Form, value);
 
@@ -91,6 +108,21 @@ namespace ElmeRel.Tests
 
         /// <summary>Clicks a button of another open window, such as a dialog.</summary>
         public void Click(Form window, string button) => Ui(() => FieldOf<Button>(window, button).PerformClick());
+
+        /// <summary>
+        /// Answers a file dialog that a click opened. Mono's file dialogs are forms of their own: the
+        /// name goes into their file name box and their Open/Save button is pressed.
+        /// </summary>
+        public void Answer(string dialogField, string path)
+        {
+            var dialog = Get<FileDialog>(dialogField);
+            Assert.True(WaitFor(() => Ui(() => FieldOf<Form>(dialog, "form").Visible)), "no file dialog");
+            Ui(() =>
+            {
+                FieldOf<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                FieldOf<Button>(dialog, "openSaveButton").PerformClick();
+            });
+        }
 
         public void Check(string control, bool value) => Ui(() =>
         {
