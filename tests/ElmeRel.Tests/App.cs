@@ -82,8 +82,6 @@ namespace ElmeRel.Tests
             }
         }
 
-        public void Set(string field, object value) => typeof(MainForm).GetField(field, All).SetValue(Form, value);
-
         public object Call(string method, params object[] args) =>
             Ui(() => typeof(MainForm).GetMethods(All).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(Form, args));
 

@@ -36,7 +36,8 @@ namespace ElmeRel.Tests
                 Assert.True(app.Ui(() => app.Get<Panel>("manualTestPanel").Visible));
                 app.Click("manualTestStartReadyButton");
                 Assert.True(App.WaitFor(() => Count(app, "forceTimeChartControl") >= 40));
-                Assert.StartsWith(Count(app, "forceTimeChartControl") + " points collected", app.Text("manualTestPointsCollectedLabel"));
+                var (count, label) = app.Ui(() => (Chart(app, "forceTimeChartControl").Series[0].Points.Count, app.Get<Label>("manualTestPointsCollectedLabel").Text));
+                Assert.Equal(count + " points collected", label);
                 app.Click("manualTestStopButton");
                 Assert.True(App.WaitFor(() => app.Logged("Test completed")));
                 app.Click("startTestButton");
@@ -59,6 +60,7 @@ namespace ElmeRel.Tests
                 {
                     var sheet = package.Workbook.Worksheets[1];
                     Assert.Equal(curve.Length, sheet.Dimension.End.Row - 1);
+                    Assert.Equal("Force (N)", sheet.Cells[1, 2].Text);
                     Assert.Equal(curve[0][0], Convert.ToDouble(sheet.Cells[2, 1].Value));
                     Assert.Equal(Math.Round(curve[0][1], 2), Convert.ToDouble(sheet.Cells[2, 2].Value));
                     Assert.Equal(1, sheet.Drawings.Count);
@@ -109,7 +111,7 @@ namespace ElmeRel.Tests
         public void RecordingAtOneSpeedGivesNoCurveAndNoExcelFile()
         {
             using (new SensorLine())
-            using (var app = SensorLinkTests.Connected("SamplingInterval", "0.2"))
+            using (var app = SensorLinkTests.Connected("SamplingInterval", "0.2", "EnableDataCollection", "True", "ExcelFileName", "Grip", "ExcelFilePath", "."))
             {
                 app.Click("startTestButton");
                 app.Click("manualTestStartReadyButton");

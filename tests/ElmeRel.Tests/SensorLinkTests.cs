@@ -49,9 +49,13 @@ namespace ElmeRel.Tests
         public void LinkOnWithPortStoredConnectsWithoutDialogAndLinkOffDisconnects()
         {
             using (new SensorLine())
-            using (var app = Connected())
+            using (var app = new App("COMportName", SensorLine.Port))
             {
+                // Discovery would hold the click in its modal dialog until the user closes it.
+                app.ClickLater("linkOnOffCheckBox");
+                Assert.True(App.WaitFor(() => Dialog(app) != null || app.Logged("Sensor units set to")));
                 Assert.Null(Dialog(app));
+                Assert.Contains("> " + SensorLine.Port + " opened", app.Messages());
                 Assert.Equal("Connected", app.Text("linkOnOffCheckBox"));
                 app.Click("linkOnOffCheckBox");
                 Assert.True(App.WaitFor(() => app.Text("linkOnOffCheckBox") == "Disconnected"));

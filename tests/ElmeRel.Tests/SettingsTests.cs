@@ -92,9 +92,9 @@ namespace ElmeRel.Tests
                 for (int i = 0; i < 110; i++)
                     app.Call("LogLineFromThread", "line " + i);
                 var kept = app.Messages();
-                Assert.Equal("> line 109", kept.Last());
-                Assert.True(kept.Length <= 101 && kept.Length > 10);
-                Assert.DoesNotContain("> Welcome to ElmeRel", kept);
+                // The list reaches 101 lines with line 96; before line 97 the 91 oldest go, leaving
+                // lines 87 to 96, and lines 97 to 109 follow.
+                Assert.Equal(Enumerable.Range(87, 23).Select(i => "> line " + i), kept);
             }
         }
 
