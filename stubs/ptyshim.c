@@ -1,4 +1,4 @@
-/* ptyshim.c - stand-in for a serial line's modem-control lines (see STANDINS.md).
+/* ptyshim.c - stand-in for a serial line's modem-control lines (see the README's "Stand-ins" section).
  *
  * LD_PRELOAD library for the program's process. Mono's SerialPort.Open sets DTR/RTS through the
  * modem-control ioctls, and a pseudo-terminal refuses them with ENOTTY ("Inappropriate ioctl for

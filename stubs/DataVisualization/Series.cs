@@ -68,15 +68,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
             series.Invalidate();
         }
 
-        // The first value is X and the rest are Y; a single value is Y, with X its index.
-        public DataPoint Add(params double[] values)
-        {
-            var point = values != null && values.Length > 1
-                ? new DataPoint { XValue = values[0], YValues = values.Skip(1).ToArray() }
-                : new DataPoint(points.Count, values != null && values.Length == 1 ? values[0] : 0);
-            Add(point);
-            return point;
-        }
+        // The first value is X and the rest are Y.
+        public void Add(params double[] values) => Add(new DataPoint { XValue = values[0], YValues = values.Skip(1).ToArray() });
 
         public void Clear()
         {
@@ -156,9 +149,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         internal SeriesCollection(Chart chart) { this.chart = chart; }
 
-        public int Count => items.Count;
         public Series this[int index] => items[index];
-        public Series this[string name] => Named.Get(items, name, s => s.Name);
 
         public void Add(Series item)
         {
@@ -180,7 +171,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public int Count => items.Count;
         public ChartArea this[int index] => items[index];
-        public ChartArea this[string name] => Named.Get(items, name, a => a.Name);
 
         public void Add(ChartArea item)
         {
@@ -202,9 +192,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         internal AnnotationCollection(Chart chart) { this.chart = chart; }
 
-        public int Count => items.Count;
-        public Annotation this[int index] => items[index];
-        public Annotation this[string name] => Named.Get(items, name, a => a.Name);
+        // An unknown name throws.
+        public Annotation this[string name] => items.Find(a => a.Name == name)
+            ?? throw new ArgumentException("No chart element named '" + name + "'.", nameof(name));
 
         public void Add(Annotation item)
         {
@@ -215,15 +205,5 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public IEnumerator<Annotation> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
-
-    // Look-up by name for the collections; an unknown name throws.
-    internal static class Named
-    {
-        public static T Get<T>(List<T> items, string name, Func<T, string> nameOf) where T : class
-        {
-            return items.Find(i => nameOf(i) == name)
-                ?? throw new ArgumentException("No chart element named '" + name + "'.", nameof(name));
-        }
     }
 }

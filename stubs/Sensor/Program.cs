@@ -1,5 +1,5 @@
-// Sensor: stands in for the grip-force sensor (see STANDINS.md). It is the device at the far end of a
-// pty pair made by socat (raw, no echo):  mono Sensor.exe <ptyDevicePath> <profile.csv> <memory.txt>
+// Sensor: stands in for the grip-force sensor (see the README's "Stand-ins" section). It is the device at
+// the far end of a pty pair made by socat (raw, no echo):  mono Sensor.exe <ptyDevicePath> <profile.csv> <memory.txt>
 // - Streams about 20 lines/s of "A<force code, 5 digits>+<RPM, 5 digits>\r", force code =
 //   32768 + round(force/10), force in the current unit, taken from the time-based motion profile
 //   (lines "seconds,rpm,forceN", linearly interpolated, repeated from the top after the last line).

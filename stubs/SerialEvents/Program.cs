@@ -1,4 +1,4 @@
-// SerialEvents: stands in for the Windows serial driver's receive event (see STANDINS.md).
+// SerialEvents: stands in for the Windows serial driver's receive event (see the README's "Stand-ins" section).
 // Mono never raises SerialPort.DataReceived on Linux; bytes just wait in BytesToRead. This launcher runs
 // the target program's Main in this same process, in an AppDomain of its own (the program's folder and
 // .config), with one background thread beside it:
@@ -34,10 +34,9 @@ namespace SerialEvents
         static readonly object Gate = new object();
         static readonly HashSet<SerialPort> Busy = new HashSet<SerialPort>();
         static readonly Dictionary<Type, FieldInfo[]> PortFields = new Dictionary<Type, FieldInfo[]>();
+        // Milliseconds between looks at the open forms.
+        const int IntervalMs = 5;
         static Thread thread;
-
-        /// <summary>Milliseconds between looks at the open forms.</summary>
-        public static int IntervalMs = 5;
 
         /// <summary>Starts the watcher thread once per process; later calls do nothing.</summary>
         public static void Start()
