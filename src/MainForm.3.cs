@@ -826,8 +826,9 @@ namespace ElmeRel
                 using (ExcelPackage package = new ExcelPackage(new FileInfo(Path.Combine(path, name + "-" + number + ".xlsx"))))
                 {
                     ExcelWorksheet sheet = package.Workbook.Worksheets.Add("Force-RPM");
-                    string forceTitle = "Force (" + unitLabel.Text + ")";
-                    sheet.Cells[1, 1].Value = "RPM";
+                    string forceTitle = forceRpmChartControl.ChartAreas[0].AxisY.Title;
+                    string rpmTitle = forceRpmChartControl.ChartAreas[0].AxisX.Title;
+                    sheet.Cells[1, 1].Value = rpmTitle;
                     sheet.Cells[1, 2].Value = forceTitle;
                     sheet.Cells[1, 1, 1, 2].Style.Font.Bold = true;
 
@@ -840,9 +841,9 @@ namespace ElmeRel
                     }
 
                     ExcelScatterChart chart = (ExcelScatterChart)sheet.Drawings.AddChart("ForceRpmChart", eChartType.XYScatterLinesNoMarkers);
-                    chart.Title.Text = forceTitle + " / RPM";
+                    chart.Title.Text = forceTitle + " / " + rpmTitle;
                     chart.Series.Add(sheet.Cells[2, 2, row - 1, 2], sheet.Cells[2, 1, row - 1, 1]).Header = forceTitle;
-                    chart.XAxis.Title.Text = "RPM";
+                    chart.XAxis.Title.Text = rpmTitle;
                     chart.YAxis.Title.Text = forceTitle;
                     chart.SetPosition(0, 0, 3, 0);
                     chart.SetSize(640, 400);

@@ -345,7 +345,6 @@ namespace ElmeRel
             this.realtimeGripForceTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.realtimeGripForceTextBox.Location = new System.Drawing.Point(8, 28);
             this.realtimeGripForceTextBox.ReadOnly = true;
-            this.realtimeGripForceTextBox.Size = new System.Drawing.Size(0, 20);
             this.realtimeGripForceTextBox.Size = new System.Drawing.Size(170, 38);
             this.realtimeGripForceTextBox.Text = "****";
             this.realtimeGripForceTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -374,7 +373,6 @@ namespace ElmeRel
             this.realtimeRPMtextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 20F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.realtimeRPMtextBox.Location = new System.Drawing.Point(8, 94);
             this.realtimeRPMtextBox.ReadOnly = true;
-            this.realtimeRPMtextBox.Size = new System.Drawing.Size(0, 20);
             this.realtimeRPMtextBox.Size = new System.Drawing.Size(170, 38);
             this.realtimeRPMtextBox.Text = "****";
             this.realtimeRPMtextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -422,7 +420,7 @@ namespace ElmeRel
             this.startTestButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.startTestButton.Location = new System.Drawing.Point(8, 198);
             this.startTestButton.Size = new System.Drawing.Size(218, 45);
-            this.startTestButton.Text = "Start Test";
+            this.startTestButton.Text = "Start test";
             this.startTestButton.UseVisualStyleBackColor = true;
             this.startTestButton.Name = "startTestButton";
             this.startTestButton.TabIndex = 9;
@@ -1626,18 +1624,6 @@ namespace ElmeRel
             // 
             this.updateRealtimeValuesTimer.Interval = 200;
             this.updateRealtimeValuesTimer.Tick += new System.EventHandler(this.UpdateRealtimeValuesTimer_Tick);
-            // 
-            // infoToolTip
-            // 
-            // 
-            // openFileDialog
-            // 
-            // 
-            // saveProgramDialog
-            // 
-            // 
-            // folderBrowserDialog
-            // 
             // 
             // dataPointSerie
             // 
