@@ -189,10 +189,12 @@ namespace ElmeRel
 						FitChartView(forceTimeChartControl);
 						if (forceTimeCallout.Visible)
 						{
+							// The callout stays at its sample's time and converts its own force once,
+							// even when the force/RPM callout above has converted the selected force.
 							double xValue = Math.Round(Convert.ToDouble(settings.SelectedRPM), unitPrecision);
-							double yValue = Math.Round(Convert.ToDouble(settings.SelectedForce) * yAxisUnitMultiplier, unitPrecision);
-							ForceTimeChartShowCallout(xValue, yValue);
+							double yValue = Math.Round(forceTimeCallout.AnchorY * yAxisUnitMultiplier, unitPrecision);
 							settings.SelectedForce = yValue;
+							ForceTimeChartShowCallout(forceTimeCallout.AnchorX, yValue);
 							settings.SelectedRPM = xValue;
 							setMaxRPMtextBox.Text = Math.Floor(settings.SelectedRPM).ToString();
 						}
@@ -226,7 +228,7 @@ namespace ElmeRel
 					{
 						SensorCommandFromThread("C00002M00000V00001E");
 						Thread.Sleep(300);
-						if (sensorOutputStrings.Last().Contains("R00002M00000V00001E"))
+						if (sensorOutputStrings.Count > 0 && sensorOutputStrings.Last().Contains("R00002M00000V00001E"))
 						{
 							complete = true;
 							LogLineFromThread(rm.GetString("String55"));
@@ -239,7 +241,7 @@ namespace ElmeRel
 					{
 						SensorCommandFromThread("C00002M00000V00002E");
 						Thread.Sleep(300);
-						if(sensorOutputStrings.Last().Contains("R00002M00000V00002E"))
+						if(sensorOutputStrings.Count > 0 && sensorOutputStrings.Last().Contains("R00002M00000V00002E"))
 						{
 							complete = true;
 							LogLineFromThread(rm.GetString("String56"));
@@ -252,7 +254,7 @@ namespace ElmeRel
 					{
 						SensorCommandFromThread("C00002M00000V00000E");
 						Thread.Sleep(300);
-						if(sensorOutputStrings.Last().Contains("R00002M00000V00000E"))
+						if(sensorOutputStrings.Count > 0 && sensorOutputStrings.Last().Contains("R00002M00000V00000E"))
 						{
 							complete = true;
 							LogLineFromThread(rm.GetString("String57"));
@@ -446,8 +448,8 @@ namespace ElmeRel
 
 		String SensorDiscovery(ResourceManager currentRm)
 		{
-			// The dialog is modal, and the form is dropped afterwards so each call builds a fresh
-			// one.
+			// The dialog is modal, and the form is disposed and dropped afterwards so each call
+			// builds a fresh one.
 			if (sensorDiscoveryForm == null)
 			{
 				sensorDiscoveryForm = new SensorDiscovery();
@@ -467,6 +469,7 @@ namespace ElmeRel
 				settings.ComPortName = string.Empty;
 				LogLineFromThread(rm.GetString("String23"));
 			}
+			sensorDiscoveryForm.Dispose();
 			sensorDiscoveryForm = null;
 			return settings.ComPortName;
 		}
@@ -651,6 +654,7 @@ namespace ElmeRel
 		{
 			replyTextBox.Text = string.Empty;
 			LogLineFromThread(rm.GetString("String60"));
+			sensorResetCounter = 0;
 			LinkAction = LinkStatus.sensorReset;
 		}
 		

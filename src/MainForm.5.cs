@@ -238,9 +238,12 @@ namespace ElmeRel
 
         private void SensorConnectionWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!e.Cancelled)
+            // When a link state throws, the worker starts again in linkNotWorking, which logs the
+            // failure and takes the link down; not once the form is gone.
+            if (!e.Cancelled && e.Error != null && !IsDisposed)
             {
-                _ = e.Error;
+                LinkAction = LinkStatus.linkNotWorking;
+                sensorConnectionWorker.RunWorkerAsync();
             }
         }
 
@@ -497,9 +500,11 @@ namespace ElmeRel
                             LinkAction = LinkStatus.connected;
                         }
 
+                        // After 22 attempts the link goes back to connected, as after the unit attempts.
                         if (sensorResetCounter > 20)
                         {
                             LogLineFromThread(rm.GetString("Error2"));
+                            LinkAction = LinkStatus.connected;
                         }
 
                         sensorResetCounter++;

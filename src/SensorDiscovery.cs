@@ -196,14 +196,22 @@ namespace ElmeRel
                     }
                 }
 
-                if (i < 20)
+                // The handshake goes only to a port that opened within the 10 checks, and not
+                // after a cancel.
+                if (i < 10 && !e.Cancel)
                 {
                     // Lines left from an earlier port are cleared so they cannot be taken as this
-                    // port's reply.
-                    this.sensorOutputStrings.Clear();
+                    // port's reply. The receive thread adds to the list, so it is locked.
+                    lock (this.sensorOutputStrings)
+                    {
+                        this.sensorOutputStrings.Clear();
+                    }
                     AddResultLine(Rm.GetString("String3"));
 
-                    this.sensorOutputStrings.Clear();
+                    lock (this.sensorOutputStrings)
+                    {
+                        this.sensorOutputStrings.Clear();
+                    }
                     SensorCommand("C000001M00000V00001E");
                     i = 0;
 
@@ -227,7 +235,13 @@ namespace ElmeRel
                         }
                         if (this.serialPort.IsOpen && this.sensorOutputStrings.Count > 0)
                         {
-                            foreach (string strRcv in this.sensorOutputStrings)
+                            // The lines are read from a copy taken under the receive thread's lock.
+                            string[] received;
+                            lock (this.sensorOutputStrings)
+                            {
+                                received = this.sensorOutputStrings.ToArray();
+                            }
+                            foreach (string strRcv in received)
                             {
                                 if (strRcv.StartsWith("R00001M00000V00001E", StringComparison.Ordinal))
                                 {
@@ -323,7 +337,10 @@ namespace ElmeRel
                 if (!(this.serialDataIn.StartsWith("A", StringComparison.Ordinal) &&
                       this.serialDataIn.Length == 12))
                 {
-                    this.sensorOutputStrings.Add(this.serialDataIn);
+                    lock (this.sensorOutputStrings)
+                    {
+                        this.sensorOutputStrings.Add(this.serialDataIn);
+                    }
                 }
             }
             catch (Exception)

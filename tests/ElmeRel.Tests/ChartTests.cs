@@ -11,7 +11,7 @@ namespace ElmeRel.Tests
     {
         static Chart Chart(App app, string name) => app.Get<Chart>(name);
 
-        /// <summary>Records a spin-up in the time charts and builds the curve as Done does.</summary>
+        /// <summary>Records a spin-up in the time charts and builds the curve as processData and Done do.</summary>
         static void Curve(App app)
         {
             app.Call("PrepareForceRpmTimeCharts");
@@ -20,6 +20,7 @@ namespace ElmeRel.Tests
                 app.Call("AddDataPointToChart", Chart(app, "forceTimeChartControl"), i * 0.5, 20000.0 - 600 * i);
                 app.Call("AddDataPointToChart", Chart(app, "rpmTimeChartControl"), i * 0.5, 250.0 * i);
             }
+            app.Ui(() => Chart(app, "forceTimeChartControl").Series[0].Tag = "Valid Data");
             app.Call("CombineChartsbyXaxis", Chart(app, "forceTimeChartControl"), Chart(app, "rpmTimeChartControl"));
             app.Call("FitChartView", Chart(app, "forceRpmChartControl"));
         }
@@ -126,6 +127,9 @@ namespace ElmeRel.Tests
             {
                 Curve(app);
                 var before = app.Ui(() => Chart(app, "forceRpmChartControl").Series[0].Points.Select(p => p.YValues[0]).ToArray());
+                Mouse(app, "forceTimeChartControl", "OnMouseClick", 2.0, 17600);
+                var timeCallout = app.Get<CalloutAnnotation>("forceTimeCallout");
+                var (time, timeForce) = (timeCallout.AnchorX, timeCallout.AnchorY);
                 Mouse(app, "forceRpmChartControl", "OnMouseClick", 1500, 16400);
                 var force = app.Get<SettingsManager>("settings").SelectedForce;
 
@@ -135,8 +139,12 @@ namespace ElmeRel.Tests
 
                 var after = app.Ui(() => Chart(app, "forceRpmChartControl").Series[0].Points.Select(p => p.YValues[0]).ToArray());
                 Assert.Equal(before.Select(v => v * 0.10197), after);
-                Assert.Equal(Math.Round(Math.Round(force, 2) * 0.10197, 2), app.Get<SettingsManager>("settings").SelectedForce);
-                Assert.Contains("kgf at 1", app.Get<CalloutAnnotation>("forceRpmCallout").Text);
+                Assert.StartsWith(Math.Round(force * 0.10197, 2) + "kgf at 1", app.Get<CalloutAnnotation>("forceRpmCallout").Text);
+                // Each callout converts its own force once; the force/time one stays at its time.
+                var converted = Math.Round(timeForce * 0.10197, 2);
+                Assert.Equal((time, converted), (timeCallout.AnchorX, timeCallout.AnchorY));
+                Assert.Equal(converted, app.Get<SettingsManager>("settings").SelectedForce);
+                Assert.StartsWith(converted + "kgf at ", timeCallout.Text);
             }
         }
     }

@@ -77,6 +77,28 @@ namespace ElmeRel.Tests
         }
 
         [Fact]
+        public void ZeroSetWithTheLinkOffOrUnansweredEndsInDisconnected()
+        {
+            using (var line = new SensorLine())
+            using (var app = Connected())
+            {
+                app.Tab("settingsTabPage");
+                app.Click("linkOnOffCheckBox");
+                Assert.True(App.WaitFor(() => app.Text("linkOnOffCheckBox") == "Disconnected"));
+                app.Click("zeroSetButton");
+                Assert.True(App.WaitFor(() => app.Logged("Sensor link not working.") && app.Get<object>("LinkAction").ToString() == "notConnected"),
+                    string.Join("\n", app.Messages()));
+                app.Click("linkOnOffCheckBox");
+                Assert.True(App.WaitFor(() => app.Get<object>("LinkAction").ToString() == "connected"));
+
+                line.StopSensor();
+                app.Click("zeroSetButton");
+                Assert.True(App.WaitFor(() => app.Text("linkOnOffCheckBox") == "Disconnected", 40000), string.Join("\n", app.Messages()));
+                Assert.True(app.Logged("The sensor did not answer."));
+            }
+        }
+
+        [Fact]
         public void DiscoveryWithoutSensorReportsItAndTryAgainAndCancelWork()
         {
             using (new SensorLine(profile: null))
@@ -140,6 +162,21 @@ namespace ElmeRel.Tests
                     Assert.True(App.WaitFor(() => app.Text("realtimeGripForceTextBox") == force), app.Text("realtimeGripForceTextBox"));
                     Assert.Contains("<Units>" + unit + "</Units>", File.ReadAllText("Settings.xml"));
                 }
+            }
+        }
+
+        [Fact]
+        public void UnitChangeThatNoSensorAnswersKeepsTheUnit()
+        {
+            using (var app = new App())
+            {
+                app.Tab("settingsTabPage");
+                app.Check("kiloRadioButton", true);
+                app.Click("saveSettingsButton");
+                Assert.True(app.Logged("The units were not changed."));
+                Assert.Equal("N", app.Text("unitLabel"));
+                Assert.True(app.Ui(() => app.Get<RadioButton>("newtonRadioButton").Checked));
+                Assert.Contains("<Units>N</Units>", File.ReadAllText("Settings.xml"));
             }
         }
     }
