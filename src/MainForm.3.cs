@@ -89,11 +89,12 @@ namespace ElmeRel
 
             updateRealtimeValuesTimer.Stop();
 
-            // Save window size
-            settings.MainFormHeight = this.Height;
-            settings.MainFormWidth = this.Width;
-            settings.MainFormXloc = this.Left;
-            settings.MainFormYloc = this.Top;
+            // Save window size; a minimized or maximized window saves its normal place
+            Rectangle place = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+            settings.MainFormHeight = place.Height;
+            settings.MainFormWidth = place.Width;
+            settings.MainFormXloc = place.Left;
+            settings.MainFormYloc = place.Top;
             settings.SaveSettings();
 
             // While the manual test thread is alive, the first close request is cancelled and the
@@ -182,6 +183,8 @@ namespace ElmeRel
             e.Graphics.ResetTransform();
             tabBackColor.Dispose();
             tabForeColor.Dispose();
+            tabFont.Dispose();
+            stringFlags.Dispose();
         }
 
         /// <summary>
@@ -251,7 +254,7 @@ namespace ElmeRel
 
             bool result = false;
 
-            if (spindeMaxRPMtextBox.Text != string.Empty && gear1radioButton.Checked)
+            if (int.TryParse(spindeMaxRPMtextBox.Text, out _) && gear1radioButton.Checked)
                 isSpindleOK = true;
 
             if (gear2radioButton.Checked)
@@ -287,7 +290,7 @@ namespace ElmeRel
                     isGearOK = true;
             }
 
-            // With one gear, only a non-empty spindle maximum is needed. With more gears, both
+            // With one gear, only a numeric spindle maximum is needed. With more gears, both
             // checks must pass. A min/max failure is reported ahead of a gear-order failure.
             if (gear1radioButton.Checked)
             {
@@ -317,9 +320,8 @@ namespace ElmeRel
                 if (settings.FirstRun == true)
                     settings.FirstRun = false;
 
-                // All nine boxes must hold integers here, including those of gears not in use.
-                // Convert.ToInt32 throws FormatException on empty or non-numeric text before
-                // SaveSettings runs.
+                // All nine boxes hold integers here: the checks above parsed those in use, and
+                // PrepareMachineTabPage filled the others from the settings.
                 settings.MainSpindleMaxRPM = Convert.ToInt32(spindeMaxRPMtextBox.Text);
 
                 settings.Gear1MinRPM = Convert.ToInt32(gear1minRPMTextBox.Text);
@@ -554,9 +556,9 @@ namespace ElmeRel
         private void PrepareProgramButton_Click(object sender, EventArgs e)
         {
             // Both values are saved before the dialog opens, so they are kept even if it is
-            // cancelled.
-            settings.AutomaticTestMaxRPM = Convert.ToInt32(automaticTestMaxRpmTextBox.Text);
-            settings.AutomaticTestStepsRPM = Convert.ToInt32(automaticTestStepsTextBox.Text);
+            // cancelled. A field that is empty or holds no number keeps its stored value.
+            settings.AutomaticTestMaxRPM = int.TryParse(automaticTestMaxRpmTextBox.Text, out int maxRpm) ? maxRpm : settings.AutomaticTestMaxRPM;
+            settings.AutomaticTestStepsRPM = int.TryParse(automaticTestStepsTextBox.Text, out int steps) ? steps : settings.AutomaticTestStepsRPM;
             settings.SaveSettings();
 
             saveProgramDialog.AddExtension = true;

@@ -64,10 +64,9 @@ namespace ElmeRel
                 }
             }
 
-            // Log settings are checked only after both spreadsheet fields pass. With data
-            // collection off, the log name and path are never validated or stored, although
-            // WriteLogFile is still saved below.
-            if (ok2Excel && ok3Excel && writeLogFileCheckBox.Checked)
+            // With data collection on, log settings are checked only after both spreadsheet
+            // fields pass; with it off, they are checked at once.
+            if ((ok2Excel && ok3Excel || !enableDataCollectionCheckBox.Checked) && writeLogFileCheckBox.Checked)
             {
                 if (string.IsNullOrEmpty(logFileNameTextBox.Text))
                 {
@@ -538,11 +537,10 @@ namespace ElmeRel
             {
                 settings.StartSamplingAutomatically = autoStartSamplingCheckBox.Checked;
                 settings.StopSamplingAutomatically = autoStopSamplingCheckBox.Checked;
-                // Convert throws FormatException on empty or non-numeric text, so these fields
-                // must hold numbers when the panel is hidden.
-                settings.SamplingInterval = Convert.ToDouble(samplingIntervaltextBox.Text);
-                settings.AutomaticTestStepsRPM = Convert.ToInt32(automaticTestStepsTextBox.Text);
-                settings.AutomaticTestMaxRPM = Convert.ToInt32(automaticTestMaxRpmTextBox.Text);
+                // A field that is empty or holds no number keeps its stored value.
+                settings.SamplingInterval = double.TryParse(samplingIntervaltextBox.Text, out double interval) ? interval : settings.SamplingInterval;
+                settings.AutomaticTestStepsRPM = int.TryParse(automaticTestStepsTextBox.Text, out int steps) ? steps : settings.AutomaticTestStepsRPM;
+                settings.AutomaticTestMaxRPM = int.TryParse(automaticTestMaxRpmTextBox.Text, out int maxRpm) ? maxRpm : settings.AutomaticTestMaxRPM;
                 settings.SaveSettings();
             }
         }

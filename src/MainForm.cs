@@ -12,6 +12,7 @@ namespace ElmeRel
     using System.Linq;
     using System.Resources;
     using System.Text;
+    using System.Text.RegularExpressions;
     using System.Threading;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
@@ -139,15 +140,15 @@ namespace ElmeRel
 
             var orderedPoints = chartDataPoints.OrderBy(p => p.XValue).ToList();
 
-            // With more than three distinct RPMs, a degree-5 least-squares curve is drawn instead
-            // of the raw points.
+            // With more than three distinct RPMs, a least-squares curve is drawn instead of the raw
+            // points, of degree 5 or, with fewer than six RPMs, of one degree less than their number.
             if (orderedPoints.Count > 3)
             {
                 // SmoothSeries removes items from the list it gets, so it works on a copy and
                 // orderedPoints stays whole.
                 var smoothedSeries = orderedPoints.ToList();
 
-                smoothedSeries = this.SmoothSeries(smoothedSeries, 5);
+                smoothedSeries = this.SmoothSeries(smoothedSeries, Math.Min(5, smoothedSeries.Count - 1));
                 foreach (var item in smoothedSeries)
                 {
                     this.AddDataPointToChart(this.forceRpmChartControl, item.XValue, item.YValues[0]);
@@ -468,6 +469,8 @@ namespace ElmeRel
             string backupForcefileName = string.Empty;
             string backupPrevFileName = string.Empty;
             int topCurrent = 0;
+            StreamReader sourceReader = null;
+            StreamWriter destinationWriter = null;
 
             try
             {
@@ -492,11 +495,11 @@ namespace ElmeRel
 
                 // Open the backup file to read
                 var readStream = new FileStream(backupPrevFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                var sourceReader = new StreamReader(readStream);
+                sourceReader = new StreamReader(readStream);
 
                 // Open the source file to write
                 var writeStream = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
-                var destinationWriter = new StreamWriter(writeStream);
+                destinationWriter = new StreamWriter(writeStream);
 
                 while ((data = sourceReader.ReadLine()) != null)
                 {
@@ -504,12 +507,15 @@ namespace ElmeRel
                     // program comments is ignored.
                     if (data.ToUpper().Contains("G50") && !data.ToUpper().Contains("("))
                     {
-                        // Maximum speed was found, now we need to check if needs to be changed
-                        if (Convert.ToInt32(data.Substring(data.IndexOf('S') + 1)) > Convert.ToInt32(newSpeed))
+                        // Maximum speed was found, now we need to check if needs to be changed. The
+                        // speed is the digits after S; a G50 without S, such as G50 X0 Z0, is kept.
+                        Match speed = Regex.Match(data, @"S(\d+)", RegexOptions.IgnoreCase);
+                        if (speed.Success && Convert.ToInt32(speed.Groups[1].Value) > Convert.ToInt32(newSpeed))
                         {
-                            // The old line is kept as a comment above the lowered cap.
+                            // The old line is kept as a comment above the lowered cap, which keeps
+                            // the words after the speed.
                             destinationWriter.WriteLine("( " + this.rm.GetString("was").ToUpper() + " " + data + " )");
-                            destinationWriter.WriteLine("G50 S" + newSpeed);
+                            destinationWriter.WriteLine("G50 S" + newSpeed + data.Substring(speed.Index + speed.Length));
                             topCurrent++;
                         }
                         else
@@ -535,15 +541,21 @@ namespace ElmeRel
             }
             catch (UnauthorizedAccessException)
             {
-                // An access error only sets the label and falls through, returning the count
-                // reached so far rather than -1.
+                // An access error sets its own label and returns -1, so the caller keeps it.
                 this.setMaxRpmInfoLabel.Text = this.rm.GetString("String47") + fileName;
+                return -1;
             }
             catch (Exception)
             {
                 this.setMaxRpmInfoLabel.Text = this.rm.GetString("String48");
                 this.LogLineFromThread(this.rm.GetString("String25"));
                 return -1;
+            }
+            finally
+            {
+                // Closing the reader and the writer closes their files after an error too.
+                sourceReader?.Close();
+                destinationWriter?.Close();
             }
 
             // This is the number of G50 lines lowered. It is 0 when none exceeded newSpeed.
@@ -709,9 +721,9 @@ namespace ElmeRel
             // Check if key value is a string
             string character = e.KeyChar.ToString();
 
-            // If user selects a sequence and types a value the text is cleared.
+            // If user selects a sequence and types a digit the text is cleared.
             // Important to do before any other sequence check.
-            if (tb.SelectionLength > 0)
+            if (tb.SelectionLength > 0 && char.IsDigit(e.KeyChar))
             {
                 tb.Text = string.Empty;
             }
@@ -759,7 +771,7 @@ namespace ElmeRel
                     }
                     else
                     {
-                        removedIndex = tb.Text.LastIndexOf(tb.SelectedText, StringComparison.Ordinal);
+                        removedIndex = tb.SelectionStart;
                         tb.Text = tb.Text.Remove(removedIndex, tb.SelectedText.Length);
                         charReplaced = true;
                     }
@@ -828,6 +840,7 @@ namespace ElmeRel
             // To handle the case when a sequence is selected in the textbox. We need to remove the first part of
             // the string because now it will be replaced by another sequence
             var charReplaced = false;
+            var removedIndex = 0;
             string decimalSeparator = this.numberFormatInfo.NumberDecimalSeparator;
 
             // When the user selects a part of the string and try to replace it
@@ -840,7 +853,7 @@ namespace ElmeRel
                 }
                 else
                 {
-                    int removedIndex = tb.Text.LastIndexOf(tb.SelectedText, StringComparison.Ordinal);
+                    removedIndex = tb.SelectionStart;
                     tb.Text = tb.Text.Remove(removedIndex, tb.SelectedText.Length);
                     charReplaced = true;
                 }
@@ -853,8 +866,10 @@ namespace ElmeRel
                 if (tb.Text.Contains(decimalSeparator))
                 {
                     // This allows up to precision digits after the separator. With precision 2,
-                    // "1.2" accepts another digit and "1.23" does not.
-                    if (tb.Text.Length - tb.Text.IndexOf(decimalSeparator, StringComparison.Ordinal) > precision)
+                    // "1.2" accepts another digit and "1.23" does not. A digit that replaces a
+                    // selection in front of the separator adds no decimal.
+                    if (tb.Text.Length - tb.Text.IndexOf(decimalSeparator, StringComparison.Ordinal) > precision
+                        && (!charReplaced || removedIndex > tb.Text.IndexOf(decimalSeparator, StringComparison.Ordinal)))
                     {
                         e.Handled = true;
                     }
@@ -879,10 +894,16 @@ namespace ElmeRel
                 e.Handled = true;
             }
 
-            // Add last char
+            // Put an accepted char where the selection was; Backspace only removes the selection
             if (charReplaced)
             {
-                tb.Text += e.KeyChar.ToString();
+                if (!e.Handled && e.KeyChar != (char)Keys.Back)
+                {
+                    tb.Text = tb.Text.Insert(removedIndex, characterPressed);
+                    removedIndex++;
+                }
+
+                tb.SelectionStart = removedIndex;
                 e.Handled = true;
             }
         }

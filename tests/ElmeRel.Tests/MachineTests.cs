@@ -50,9 +50,12 @@ namespace ElmeRel.Tests
             using (var app = new App("FirstRun", "False"))
             {
                 app.Tab("machineTabPage");
-                app.Type("spindeMaxRPMtextBox", string.Empty);
-                app.Click("saveMachineParButton");
-                Assert.Equal("Enter the spindle max RPM.", app.Text("machineMessageLabel"));
+                foreach (var spindle in new[] { string.Empty, "99999999999" })
+                {
+                    app.Type("spindeMaxRPMtextBox", spindle);
+                    app.Click("saveMachineParButton");
+                    Assert.Equal("Enter the spindle max RPM.", app.Text("machineMessageLabel"));
+                }
 
                 app.Check("gear2radioButton", true);
                 app.Type("gear1minRPMTextBox", "100");
@@ -123,7 +126,7 @@ namespace ElmeRel.Tests
             {
                 File.WriteAllText("NONE.MIN", "G50 S1500\nM30\n");
                 File.WriteAllText("ONE.MIN", "G50 S4000\nM30\n");
-                File.WriteAllText("SEVERAL.MIN", "(SAMPLE PART G50 S5000)\nG50 S4000\nG00 X0 Z0\nG50 S1500\nG50 S3000\nM30\n");
+                File.WriteAllText("SEVERAL.MIN", "(SAMPLE PART G50 S5000)\nG50 S4000\nG00 X0 Z0\nG50 X0 Z0\nG50 S1500\nG50 S3000 M03\nM30\n");
                 app.Click("setMaxRpmButton");
                 app.Type("setMaxRPMtextBox", "2000");
                 var said = new[] { ("NONE", "No G50 cap needed lowering in "), ("ONE", "1 G50 cap lowered in "), ("SEVERAL", "2 G50 caps lowered in ") };
@@ -136,7 +139,7 @@ namespace ElmeRel.Tests
                     Assert.True(App.WaitFor(() => app.Text("setMaxRpmInfoLabel") == message + file), app.Text("setMaxRpmInfoLabel"));
                     Assert.Equal(before, File.ReadAllText(name + ".BCK"));
                 }
-                Assert.Equal("(SAMPLE PART G50 S5000)\n( WAS G50 S4000 )\nG50 S2000\nG00 X0 Z0\nG50 S1500\n( WAS G50 S3000 )\nG50 S2000\nM30\n",
+                Assert.Equal("(SAMPLE PART G50 S5000)\n( WAS G50 S4000 )\nG50 S2000\nG00 X0 Z0\nG50 X0 Z0\nG50 S1500\n( WAS G50 S3000 M03 )\nG50 S2000 M03\nM30\n",
                     File.ReadAllText("SEVERAL.MIN"));
                 Assert.Equal("G50 S1500\nM30\n", File.ReadAllText("NONE.MIN"));
                 Assert.Contains("<DefaultUserProgramFileName>SEVERAL.MIN</DefaultUserProgramFileName>", File.ReadAllText("Settings.xml"));

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using OfficeOpenXml;
@@ -95,7 +97,10 @@ namespace ElmeRel.Tests
             using (var app = SensorLinkTests.Connected("SamplingInterval", "0.2"))
             {
                 app.Click("startTestButton");
+                // An emptied interval keeps the stored one when the panel hides.
+                app.Type("samplingIntervaltextBox", string.Empty);
                 app.Click("manualTestStartReadyButton");
+                Assert.Contains("<SamplingInterval>0.2</SamplingInterval>", File.ReadAllText("Settings.xml"));
                 Assert.True(App.WaitFor(() => Count(app, "forceTimeChartControl") >= 3));
                 app.Click("manualTestBackCancelButton");
                 Assert.True(App.WaitFor(() => app.Logged("Test canceled.")));
@@ -127,6 +132,25 @@ namespace ElmeRel.Tests
         }
 
         [Fact]
+        public void IntervalBoxPutsATypedDigitInPlaceOfTheSelectionAndDropsALetter()
+        {
+            using (var app = new App())
+            {
+                string Press(int start, int length, char key) => app.Ui(() =>
+                {
+                    var box = app.Get<TextBox>("samplingIntervaltextBox");
+                    box.Text = "1" + NumberFormatInfo.CurrentInfo.NumberDecimalSeparator + "5";
+                    box.Select(start, length);
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs(key) });
+                    return box.Text.Replace(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, ".");
+                });
+
+                Assert.Equal("2.5", Press(0, 1, '2'));
+                Assert.Equal("1.", Press(2, 1, 'a'));
+            }
+        }
+
+        [Fact]
         public void CombiningPairsSamplesByIndexAndAveragesRepeatedSpeeds()
         {
             using (var app = new App())
@@ -142,6 +166,15 @@ namespace ElmeRel.Tests
                 // Truncated RPMs 100, 100 and 100 share a point: ((10 + 20) / 2 + 30) / 2; three
                 // distinct speeds or fewer are drawn as they are, in speed order.
                 Assert.Equal(new[] { new[] { 100.0, 22.5 }, new[] { 200.0, 40.0 } }, Points(app, "forceRpmChartControl"));
+
+                // Five speeds are too few for degree 5: the curve of degree 4 runs through them.
+                app.Ui(() => Chart(app, "forceTimeChartControl").Series[0].Points.Clear());
+                app.Ui(() => Chart(app, "rpmTimeChartControl").Series[0].Points.Clear());
+                AddPoints(app, "forceTimeChartControl", 0, 50, 1, 40, 2, 35, 3, 20, 4, 10);
+                AddPoints(app, "rpmTimeChartControl", 0, 100, 1, 200, 2, 300, 3, 400, 4, 500);
+                app.Call("CombineChartsbyXaxis", Chart(app, "forceTimeChartControl"), Chart(app, "rpmTimeChartControl"));
+                Assert.Equal(new[] { 100.0, 50, 200, 40, 300, 35, 400, 20, 500, 10 },
+                    Points(app, "forceRpmChartControl").SelectMany(p => p).Select(v => Math.Round(v, 6)));
             }
         }
 
