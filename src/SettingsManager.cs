@@ -95,11 +95,12 @@ namespace ElmeRel
                 OmitXmlDeclaration = false,
                 NewLineOnAttributes = true                
             };
+            XmlWriter writer = null;
 
             try
             {
                 // A relative file name resolves against the process's current directory.
-                XmlWriter writer = XmlWriter.Create(XMLfileName, mySettings);
+                writer = XmlWriter.Create(XMLfileName, mySettings);
 
                 //Write XML Header
                 writer.WriteStartDocument();
@@ -176,6 +177,11 @@ namespace ElmeRel
             catch (XmlException) { }
             catch (FileNotFoundException) { }
             catch (ArgumentException) { }
+            finally
+            {
+                // The file is released after a failed write too.
+                writer?.Close();
+            }
         }
 
         /// <summary>
