@@ -5,10 +5,6 @@ using OfficeOpenXml;
 using OfficeOpenXml.Table;
 using OfficeOpenXml.Style;
 
-using System.Reflection.Emit;
-using System.Xml.Schema;
-using System.Xml.Xsl;
-using System.Runtime.Remoting.Channels;
 using MathNet.Numerics;
 using System.Windows.Forms.VisualStyles;
 

@@ -74,7 +74,7 @@ namespace ElmeRel
 
         #endregion RpmTimeChartControl
 
-        #region MainFrom
+        #region MainForm
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -136,7 +136,7 @@ namespace ElmeRel
             mainTabControl.SelectedIndex = mainTabControl.TabPages.IndexOf(homeTabPage);
         }
 
-        #endregion MainFrom
+        #endregion MainForm
 
         #region MainTabControl
 
@@ -179,7 +179,7 @@ namespace ElmeRel
             }
             e.Graphics.FillRectangle(tabBackColor, displayRect);
             Font tabFont = new Font("Microsoft Sans Serif", tabFontSize, tabFontStyle, GraphicsUnit.Point, (byte)0);
-            e.Graphics.DrawString(tabPage.Text, tabFont, tabForeColor, (RectangleF)itemRect, stringFlags);
+            e.Graphics.DrawString(tabPage.Text, tabFont, tabForeColor, itemRect, stringFlags);
             e.Graphics.ResetTransform();
             tabBackColor.Dispose();
             tabForeColor.Dispose();
@@ -248,8 +248,8 @@ namespace ElmeRel
         private void SaveMachineParButton_Click(object sender, EventArgs e)
         {
             // Check our machine variables
-            bool isGearGoodOK = false;
-            bool isGearOK = false;
+            bool isGearOrderOK = false;
+            bool isGearRangeOK = false;
             bool isSpindleOK = false;
 
             bool result = false;
@@ -261,33 +261,33 @@ namespace ElmeRel
             {
                 // Increasing gears check first
                 if (CompareStringsAsNumbers(gear1maxRPMTextBox.Text, gear2maxRPMTextBox.Text))
-                    isGearGoodOK = true;
+                    isGearOrderOK = true;
 
                 // Min-max RPMs of gears check
                 if (CompareStringsAsNumbers(gear1minRPMTextBox.Text, gear1maxRPMTextBox.Text) &&
                     CompareStringsAsNumbers(gear2minRPMTextBox.Text, gear2maxRPMTextBox.Text))
-                    isGearOK = true;
+                    isGearRangeOK = true;
             }
             else if (gear3radioButton.Checked)
             {
                 if (CompareStringsAsNumbers(gear1maxRPMTextBox.Text, gear2maxRPMTextBox.Text, gear3maxRPMTextBox.Text))
-                    isGearGoodOK = true;
+                    isGearOrderOK = true;
 
                 if (CompareStringsAsNumbers(gear1minRPMTextBox.Text, gear1maxRPMTextBox.Text) &&
                     CompareStringsAsNumbers(gear2minRPMTextBox.Text, gear2maxRPMTextBox.Text) &&
                     CompareStringsAsNumbers(gear3minRPMTextBox.Text, gear3maxRPMTextBox.Text))
-                    isGearOK = true;
+                    isGearRangeOK = true;
             }
             else if (gear4radioButton.Checked)
             {
                 if (CompareStringsAsNumbers(gear1maxRPMTextBox.Text, gear2maxRPMTextBox.Text, gear3maxRPMTextBox.Text, gear4maxRPMTextBox.Text))
-                    isGearGoodOK = true;
+                    isGearOrderOK = true;
 
                 if (CompareStringsAsNumbers(gear1minRPMTextBox.Text, gear1maxRPMTextBox.Text) &&
                     CompareStringsAsNumbers(gear2minRPMTextBox.Text, gear2maxRPMTextBox.Text) &&
                     CompareStringsAsNumbers(gear3minRPMTextBox.Text, gear3maxRPMTextBox.Text) &&
                     CompareStringsAsNumbers(gear4minRPMTextBox.Text, gear4maxRPMTextBox.Text))
-                    isGearOK = true;
+                    isGearRangeOK = true;
             }
 
             // With one gear, only a numeric spindle maximum is needed. With more gears, both
@@ -299,9 +299,9 @@ namespace ElmeRel
                 else
                     machineMessageLabel.Text = rm.GetString("RPM_error10");
             }
-            else if (isGearOK == true && isGearGoodOK == true)
+            else if (isGearRangeOK == true && isGearOrderOK == true)
                 result = true;
-            else if (isGearOK == false)
+            else if (isGearRangeOK == false)
                 machineMessageLabel.Text = rm.GetString("RPM_error20");
             else
                 machineMessageLabel.Text = rm.GetString("RPM_error30");

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
@@ -26,7 +25,7 @@ namespace ElmeRel
 		{
 			try
 			{
-				string fullPath = Path.Combine(fileName, extension);
+				Path.Combine(fileName, extension);
 				return true;
 			}
 			catch (Exception)
@@ -173,8 +172,8 @@ namespace ElmeRel
 						{
 							// Only force is converted. The selected speed is kept and the callout
 							// is redrawn at the converted force.
-							double xValue = Math.Round(Convert.ToDouble(settings.SelectedRPM), unitPrecision);
-							double yValue = Math.Round(Convert.ToDouble(settings.SelectedForce) * yAxisUnitMultiplier, unitPrecision);
+							double xValue = Math.Round(settings.SelectedRPM, unitPrecision);
+							double yValue = Math.Round(settings.SelectedForce * yAxisUnitMultiplier, unitPrecision);
 							ForceRpmChartShowCallout(xValue, yValue);
 							settings.SelectedForce = yValue;
 							settings.SelectedRPM = xValue;
@@ -191,7 +190,7 @@ namespace ElmeRel
 						{
 							// The callout stays at its sample's time and converts its own force once,
 							// even when the force/RPM callout above has converted the selected force.
-							double xValue = Math.Round(Convert.ToDouble(settings.SelectedRPM), unitPrecision);
+							double xValue = Math.Round(settings.SelectedRPM, unitPrecision);
 							double yValue = Math.Round(forceTimeCallout.AnchorY * yAxisUnitMultiplier, unitPrecision);
 							settings.SelectedForce = yValue;
 							ForceTimeChartShowCallout(forceTimeCallout.AnchorX, yValue);
@@ -271,15 +270,15 @@ namespace ElmeRel
 		
 		void ScaleForceValues(Chart chart, double chartUnitMultiplier)
 		{
-			var myList = new List<DataPoint>();
+			var scaledPoints = new List<DataPoint>();
 			// Each point is rebuilt from its X value and scaled first Y value. Any other point
 			// properties are not carried over.
 			foreach (var dataPoint in chart.Series[0].Points)
 			{
-				myList.Add(new DataPoint(dataPoint.XValue, dataPoint.YValues[0] * chartUnitMultiplier));
+				scaledPoints.Add(new DataPoint(dataPoint.XValue, dataPoint.YValues[0] * chartUnitMultiplier));
 			}
 			chart.Series[0].Points.Clear();
-			foreach (var dataPoint in myList)
+			foreach (var dataPoint in scaledPoints)
 			{
 				chart.Series[0].Points.Add(dataPoint);
 			}
@@ -492,12 +491,12 @@ namespace ElmeRel
 			// Each axis is padded by a tenth of the data range on both sides. For example, X from
 			// 100 to 600 gives a padding of 50 and an axis from 50 to 650. A single point gives no
 			// padding.
-			double newXaxisMinMaxValue = Math.Abs(xMax - xMin) / 10.0;
-			double newYaxisMinMaxValue = Math.Abs(yMax - yMin) / 10.0;
-			chart.ChartAreas[0].AxisX.Minimum = xMin - newXaxisMinMaxValue;
-			chart.ChartAreas[0].AxisX.Maximum = xMax + newXaxisMinMaxValue;
-			chart.ChartAreas[0].AxisY.Minimum = yMin - newYaxisMinMaxValue;
-			chart.ChartAreas[0].AxisY.Maximum = yMax + newYaxisMinMaxValue;
+			double xMargin = Math.Abs(xMax - xMin) / 10.0;
+			double yMargin = Math.Abs(yMax - yMin) / 10.0;
+			chart.ChartAreas[0].AxisX.Minimum = xMin - xMargin;
+			chart.ChartAreas[0].AxisX.Maximum = xMax + xMargin;
+			chart.ChartAreas[0].AxisY.Minimum = yMin - yMargin;
+			chart.ChartAreas[0].AxisY.Maximum = yMax + yMargin;
 		}
 
 		void PrepareForceRpmTimeCharts()

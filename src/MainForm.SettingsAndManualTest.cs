@@ -19,9 +19,9 @@ namespace ElmeRel
     {
         private void SaveSettingsButton_Click(object sender, EventArgs e)
         {
-            // ok2/ok3 record which fields passed validation, and a field that fails keeps its
-            // previous settings value. ok2Units stays false unless a unit change succeeded.
-            bool ok2Excel = false, ok3Excel = false, ok2Log = false, ok3Log = false, ok2Units = false;
+            // Each ...Ok flag records that its field passed validation, and a field that fails keeps
+            // its previous settings value. unitsChanged stays false unless a unit change succeeded.
+            bool excelNameOk = false, excelPathOk = false, logNameOk = false, logPathOk = false, unitsChanged = false;
             if (enableDataCollectionCheckBox.Checked)
             {
                 if (string.IsNullOrEmpty(excelFileNameTextBox.Text))
@@ -45,7 +45,7 @@ namespace ElmeRel
                 else
                 {
                     settings.ExcelFileName = excelFileNameTextBox.Text;
-                    ok2Excel = true;
+                    excelNameOk = true;
                 }
 
                 if (string.IsNullOrEmpty(excelFilePathTextBox.Text))
@@ -60,13 +60,13 @@ namespace ElmeRel
                 else
                 {
                     settings.ExcelFilePath = excelFilePathTextBox.Text;
-                    ok3Excel = true;
+                    excelPathOk = true;
                 }
             }
 
             // With data collection on, log settings are checked only after both spreadsheet
             // fields pass; with it off, they are checked at once.
-            if ((ok2Excel && ok3Excel || !enableDataCollectionCheckBox.Checked) && writeLogFileCheckBox.Checked)
+            if ((excelNameOk && excelPathOk || !enableDataCollectionCheckBox.Checked) && writeLogFileCheckBox.Checked)
             {
                 if (string.IsNullOrEmpty(logFileNameTextBox.Text))
                 {
@@ -89,7 +89,7 @@ namespace ElmeRel
                 else
                 {
                     settings.LogFileName = logFileNameTextBox.Text;
-                    ok2Log = true;
+                    logNameOk = true;
                 }
 
                 if (string.IsNullOrEmpty(logFilePathTextBox.Text))
@@ -104,10 +104,10 @@ namespace ElmeRel
                 else
                 {
                     settings.LogFilePath = logFilePathTextBox.Text;
-                    ok3Log = true;
+                    logPathOk = true;
                 }
 
-                if (ok2Log && ok3Log)
+                if (logNameOk && logPathOk)
                 {
                     // ChangeExtension forces ".txt" whatever extension was typed. For example,
                     // "run1.xlsx" in folder "logs" becomes "logs\run1.txt".
@@ -132,7 +132,7 @@ namespace ElmeRel
                 {
                     settings.SensorUnits = Units.N;
                     PrevSystemUnits = Units.N;
-                    ok2Units = true;
+                    unitsChanged = true;
                 }
             }
             else if (kiloRadioButton.Checked && settings.SensorUnits != Units.kgf)
@@ -142,7 +142,7 @@ namespace ElmeRel
                 {
                     settings.SensorUnits = Units.kgf;
                     PrevSystemUnits = Units.kgf;
-                    ok2Units = true;
+                    unitsChanged = true;
                 }
             }
             else if (poundRadioButton.Checked && settings.SensorUnits != Units.lbf)
@@ -152,7 +152,7 @@ namespace ElmeRel
                 {
                     settings.SensorUnits = Units.lbf;
                     PrevSystemUnits = Units.lbf;
-                    ok2Units = true;
+                    unitsChanged = true;
                 }
             }
 
@@ -161,7 +161,7 @@ namespace ElmeRel
             SensorCommand("C00001M00000V00001E");
             // Without a successful change, the radio buttons are put back to the stored unit so
             // the screen matches settings.SensorUnits.
-            if (!ok2Units)
+            if (!unitsChanged)
                 switch (settings.SensorUnits)
                 {
                     case Units.N:
@@ -511,7 +511,7 @@ namespace ElmeRel
         /// </summary>
         private void ManualTestPanel_VisibleChanged(object sender, EventArgs e)
         {
-            if (((sender as Panel))?.Visible ?? false)
+            if ((sender as Panel)?.Visible ?? false)
             {
                 autoStartSamplingCheckBox.Checked = settings.StartSamplingAutomatically;
                 autoStopSamplingCheckBox.Checked = settings.StopSamplingAutomatically;
@@ -568,7 +568,7 @@ namespace ElmeRel
         /// </summary>
         private void ChartPanel_VisibleChanged(object sender, EventArgs e)
         {
-            if (((sender as Panel))?.Visible ?? false)
+            if ((sender as Panel)?.Visible ?? false)
             {
                 if (LinkAction == LinkStatus.notConnected) startTestButton.Enabled = false;
             }

@@ -105,9 +105,9 @@ namespace ElmeRel
                                 // time. With a 0.5 s interval, the third point (index 2) is placed
                                 // at 1.0 s. Force and speed share this X value so the two charts
                                 // line up.
-                                double num = (double)forceTimeChartControl.Series[0].Points.Count * settings.SamplingInterval;
-                                AddDataPointToChart(forceTimeChartControl, num, forceY);
-                                AddDataPointToChart(rpmTimeChartControl, num, (double)realtimeRPM);
+                                double sampleTime = forceTimeChartControl.Series[0].Points.Count * settings.SamplingInterval;
+                                AddDataPointToChart(forceTimeChartControl, sampleTime, forceY);
+                                AddDataPointToChart(rpmTimeChartControl, sampleTime, realtimeRPM);
                                 manualTestPointsCollectedLabel.Text = forceTimeChartControl.Series[0].Points.Count + " " + rm.GetString("Points_Collected");
                                 samplingIntervalStopWatch.Restart();
                             }

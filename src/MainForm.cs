@@ -187,13 +187,13 @@ namespace ElmeRel
                 }
             }
 
-            double[] __x = points.Select(p => p.XValue).ToArray();
-            double[] __y = points.Select(p => p.YValues[0]).ToArray();
-            var coeff = this.PolynomialFit(__x, __y, degree);
-            double[] y_fitted = this.CalculateYFittedValues(__x, coeff);
-            for (int i = 0; i < __x.Length; i++)
+            double[] xValues = points.Select(p => p.XValue).ToArray();
+            double[] yValues = points.Select(p => p.YValues[0]).ToArray();
+            var coeff = this.PolynomialFit(xValues, yValues, degree);
+            double[] y_fitted = this.CalculateYFittedValues(xValues, coeff);
+            for (int i = 0; i < xValues.Length; i++)
             {
-                fittedPoints.Add(new DataPoint(__x[i], y_fitted[i]));
+                fittedPoints.Add(new DataPoint(xValues[i], y_fitted[i]));
             }
 
             return fittedPoints;
@@ -224,14 +224,14 @@ namespace ElmeRel
             var vectorY = new DenseVector(y).ToColumnMatrix(); // R vector
             // The thin QR gives A = QR with an upper-triangular R of size (degree+1)x(degree+1).
             // It needs at least degree+1 distinct x values for R to be invertible.
-            var y_pseudoinverse = matrixA.QR(QRMethod.Thin).R.SubMatrix(0, degree + 1, 0, degree + 1);
+            var matrixR = matrixA.QR(QRMethod.Thin).R.SubMatrix(0, degree + 1, 0, degree + 1);
             // A times R^-1 is Q, so the next line computes R^-1 Q^T y, which is the least-squares
             // solution of A c = y.
-            var y_pseudoinverseA = matrixA.Multiply(y_pseudoinverse.Inverse());
+            var matrixQ = matrixA.Multiply(matrixR.Inverse());
 
             // The coefficients come lowest power first, matching the power accumulation in
             // CalculateYFittedValues.
-            return y_pseudoinverse.Inverse().Multiply(y_pseudoinverseA.TransposeThisAndMultiply(vectorY)).Column(0).ToArray();
+            return matrixR.Inverse().Multiply(matrixQ.TransposeThisAndMultiply(vectorY)).Column(0).ToArray();
         }
 
         public double[] CalculateYFittedValues(double[] x, double[] coeff)
@@ -431,8 +431,7 @@ namespace ElmeRel
                     // non-adjacent one is logged again.
                     if (text != this.prevLogLine)
                     {
-                        var str = "> " + text;
-                        this.messageListBox.Items.Add(str);
+                        this.messageListBox.Items.Add("> " + text);
                         // Selecting and then deselecting the last item scrolls it into view
                         // without leaving it highlighted.
                         this.messageListBox.SetSelected(this.messageListBox.Items.Count - 1, true);
@@ -468,7 +467,7 @@ namespace ElmeRel
             string data = string.Empty;
             string backupForcefileName = string.Empty;
             string backupPrevFileName = string.Empty;
-            int topCurrent = 0;
+            int loweredCount = 0;
             StreamReader sourceReader = null;
             StreamWriter destinationWriter = null;
 
@@ -516,7 +515,7 @@ namespace ElmeRel
                             // the words after the speed.
                             destinationWriter.WriteLine("( " + this.rm.GetString("was").ToUpper() + " " + data + " )");
                             destinationWriter.WriteLine("G50 S" + newSpeed + data.Substring(speed.Index + speed.Length));
-                            topCurrent++;
+                            loweredCount++;
                         }
                         else
                         {
@@ -559,7 +558,7 @@ namespace ElmeRel
             }
 
             // This is the number of G50 lines lowered. It is 0 when none exceeded newSpeed.
-            return topCurrent;
+            return loweredCount;
         }
 
         // Creates a G-Code program that steps the spindle speed up to the maximum speed of the test
@@ -718,9 +717,6 @@ namespace ElmeRel
         {
             TextBox tb = sender as TextBox;
 
-            // Check if key value is a string
-            string character = e.KeyChar.ToString();
-
             // If user selects a sequence and types a digit the text is cleared.
             // Important to do before any other sequence check.
             if (tb.SelectionLength > 0 && char.IsDigit(e.KeyChar))
@@ -747,9 +743,6 @@ namespace ElmeRel
         private void InputIntegerWithLimit(object sender, KeyPressEventArgs e, string limit)
         {
             TextBox tb = sender as TextBox;
-
-            // Check if key value is a string
-            var character = e.KeyChar.ToString();
 
             // To handle the case when a sequence is selected in the textbox.
             // However, cannot replace a sequence by another sequence, only a digit.

@@ -12,7 +12,7 @@ namespace ElmeRel
         /// <summary>
         /// Defines the SW_RESTORE.
         /// </summary>
-        private const int SWRESTORE = 9;
+        private const int SW_RESTORE = 9;
 
         /// <summary>
         /// The SetForegroundWindow.
@@ -55,7 +55,7 @@ namespace ElmeRel
             if (IsIconic(mainWindowHandle))
             {
                 // Restore window if minimized.
-                ShowWindow(mainWindowHandle, SWRESTORE);
+                ShowWindow(mainWindowHandle, SW_RESTORE);
             }
 
             // Set it the foreground window.
