@@ -44,15 +44,13 @@ namespace ElmeRel
                         double mouseX = ca.AxisX.PixelPositionToValue(e.X);
                         double mouseY = ca.AxisY.PixelPositionToValue(e.Y);
 
-                        double forceValue;
                         try
                         {
                             // FindByValue returns null when no force point has exactly this X, so
                             // the YValues access throws and the selected force falls back to 0.0.
                             // Rounding the clicked X to the sampling interval is what lets it land
                             // on a stored X value.
-                            forceValue = forceTimeChartControl.Series[0].Points.FindByValue(RoundUpToSamplingInterval(mouseX), "X").YValues[0];
-                            settings.SelectedForce = forceValue;
+                            settings.SelectedForce = forceTimeChartControl.Series[0].Points.FindByValue(RoundUpToSamplingInterval(mouseX), "X").YValues[0];
                         }
                         catch { settings.SelectedForce = 0.0; }
 

@@ -298,7 +298,7 @@ namespace ElmeRel
 
 			// Macro
 			dwellAddressTextBox.Text               = settings.DwellAddress;
-			dwellAmountNumericUpDown.Value         = (decimal)settings.DwellAmount;
+			dwellAmountNumericUpDown.Value         = settings.DwellAmount;
 			isDwellMillisecondsCheckBox.Checked    = settings.DwellInMilliseconds;
 			spindeMaxRPMtextBox.Text               = settings.MainSpindleMaxRPM.ToString();
 			gear1maxRPMTextBox.Text                = settings.Gear1MaxRPM.ToString();
