@@ -930,7 +930,7 @@ namespace ElmeRel
             this.gear1minRPMTextBox.Size = new System.Drawing.Size(80, 20);
             this.gear1minRPMTextBox.Name = "gear1minRPMTextBox";
             this.gear1minRPMTextBox.TabIndex = 56;
-            this.gear1minRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftMainSpindeMaxRPMtextBox_KeyPress);
+            this.gear1minRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftGearRPMtextBox_KeyPress);
             // 
             // gear1maxRPMTextBox
             // 
@@ -938,7 +938,7 @@ namespace ElmeRel
             this.gear1maxRPMTextBox.Size = new System.Drawing.Size(80, 20);
             this.gear1maxRPMTextBox.Name = "gear1maxRPMTextBox";
             this.gear1maxRPMTextBox.TabIndex = 57;
-            this.gear1maxRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftMainSpindeMaxRPMtextBox_KeyPress);
+            this.gear1maxRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftGearRPMtextBox_KeyPress);
             // 
             // gear2leftPanel
             // 
@@ -964,7 +964,7 @@ namespace ElmeRel
             this.gear2minRPMTextBox.Size = new System.Drawing.Size(80, 20);
             this.gear2minRPMTextBox.Name = "gear2minRPMTextBox";
             this.gear2minRPMTextBox.TabIndex = 60;
-            this.gear2minRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftMainSpindeMaxRPMtextBox_KeyPress);
+            this.gear2minRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftGearRPMtextBox_KeyPress);
             // 
             // gear2maxRPMTextBox
             // 
@@ -972,7 +972,7 @@ namespace ElmeRel
             this.gear2maxRPMTextBox.Size = new System.Drawing.Size(80, 20);
             this.gear2maxRPMTextBox.Name = "gear2maxRPMTextBox";
             this.gear2maxRPMTextBox.TabIndex = 61;
-            this.gear2maxRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftMainSpindeMaxRPMtextBox_KeyPress);
+            this.gear2maxRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftGearRPMtextBox_KeyPress);
             // 
             // gear3leftPanel
             // 
@@ -998,7 +998,7 @@ namespace ElmeRel
             this.gear3minRPMTextBox.Size = new System.Drawing.Size(80, 20);
             this.gear3minRPMTextBox.Name = "gear3minRPMTextBox";
             this.gear3minRPMTextBox.TabIndex = 64;
-            this.gear3minRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftMainSpindeMaxRPMtextBox_KeyPress);
+            this.gear3minRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftGearRPMtextBox_KeyPress);
             // 
             // gear3maxRPMTextBox
             // 
@@ -1006,7 +1006,7 @@ namespace ElmeRel
             this.gear3maxRPMTextBox.Size = new System.Drawing.Size(80, 20);
             this.gear3maxRPMTextBox.Name = "gear3maxRPMTextBox";
             this.gear3maxRPMTextBox.TabIndex = 65;
-            this.gear3maxRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftMainSpindeMaxRPMtextBox_KeyPress);
+            this.gear3maxRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftGearRPMtextBox_KeyPress);
             // 
             // gear4leftPanel
             // 
@@ -1032,7 +1032,7 @@ namespace ElmeRel
             this.gear4minRPMTextBox.Size = new System.Drawing.Size(80, 20);
             this.gear4minRPMTextBox.Name = "gear4minRPMTextBox";
             this.gear4minRPMTextBox.TabIndex = 68;
-            this.gear4minRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftMainSpindeMaxRPMtextBox_KeyPress);
+            this.gear4minRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftGearRPMtextBox_KeyPress);
             // 
             // gear4maxRPMTextBox
             // 
@@ -1040,7 +1040,7 @@ namespace ElmeRel
             this.gear4maxRPMTextBox.Size = new System.Drawing.Size(80, 20);
             this.gear4maxRPMTextBox.Name = "gear4maxRPMTextBox";
             this.gear4maxRPMTextBox.TabIndex = 69;
-            this.gear4maxRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftMainSpindeMaxRPMtextBox_KeyPress);
+            this.gear4maxRPMTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.LeftGearRPMtextBox_KeyPress);
             // 
             // label13
             // 

@@ -50,7 +50,7 @@ namespace ElmeRel
                             // the YValues access throws and the selected force falls back to 0.0.
                             // Rounding the clicked X to the sampling interval is what lets it land
                             // on a stored X value.
-                            settings.SelectedForce = forceTimeChartControl.Series[0].Points.FindByValue(RoundUpToSamplingInterval(mouseX), "X").YValues[0];
+                            settings.SelectedForce = forceTimeChartControl.Series[0].Points.FindByValue(RoundToSamplingInterval(mouseX), "X").YValues[0];
                         }
                         catch { settings.SelectedForce = 0.0; }
 
@@ -420,7 +420,7 @@ namespace ElmeRel
         #region SetMaximumRPM
 
         // Left Gear textbox
-        private void LeftMainSpindeMaxRPMtextBox_KeyPress(object sender, KeyPressEventArgs e)
+        private void LeftGearRPMtextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             InputInteger(sender, e);
         }

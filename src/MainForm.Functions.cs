@@ -473,7 +473,7 @@ namespace ElmeRel
 			return settings.ComPortName;
 		}
 		
-		private double RoundUpToSamplingInterval(double x)
+		private double RoundToSamplingInterval(double x)
 		{
 			// This rounds to the nearest multiple of the interval, with midpoints going to the
 			// even multiple. With an interval of 0.5, 1.3 gives 1.5 and 1.25 gives 1.0. A zero
@@ -732,7 +732,7 @@ namespace ElmeRel
 							// FindByValue needs an exact X match, so the clicked position is first
 							// snapped to the sampling grid. If no point matches, the null result
 							// throws and the speed falls back to 0.
-							settings.SelectedRPM = rpmTimeChartControl.Series[0].Points.FindByValue(RoundUpToSamplingInterval(x), "X").YValues[0];
+							settings.SelectedRPM = rpmTimeChartControl.Series[0].Points.FindByValue(RoundToSamplingInterval(x), "X").YValues[0];
 						}
 						catch
 						{
